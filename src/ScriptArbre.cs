@@ -3,6 +3,8 @@ using UnityEngine;
 [global::System.Serializable]
 public partial class ScriptArbre : global::UnityEngine.MonoBehaviour
 {
+    public UnityEngine.Animator ani;
+
     public ScriptArbre()
     {
     }
