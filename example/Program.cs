@@ -6,7 +6,6 @@ using UnityEngine;
 GameObject terre = new("Terre"), lune = new("Lune"), ovni = new("OVNI"), cube = new("Cube"), panneau = new("Panneau"), arbre = new("Arbre");
 lune.transform.position = new Vector3(1, 0, 0);
 ovni.transform.position = new Vector3(2.9f, 0, 0);
-ovni.transform.Rotate(0, 180, 0);
 cube.AddComponent<Renderer>();
 panneau.AddComponent<Renderer>();
 MonoBehaviour[] scripts =

@@ -57,12 +57,11 @@ public class ScriptTests
     }
 
     [Fact]
-    public void SaucerFliesToItsLeftUntilWorldXReaches3()
+    public void SaucerFliesToItsRightUntilWorldXReaches3()
     {
         Time.deltaTime = 0.25f;
         var saucer = Make<script_OVNI>();
         saucer.transform.position = new Vector3(2.6f, 0, 0);
-        saucer.transform.Rotate(0, 180, 0);
         for (int frame = 0; frame < 3; frame++)
             saucer.Update();
         Assert.Equal(3.1f, saucer.transform.position.x, 4);
