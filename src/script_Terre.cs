@@ -22,7 +22,7 @@ public class script_Terre : global::UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.DownArrow))
             this.transform.Rotate(0, 0, -0.4f);
         if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftArrow))
-            this.transform.Rotate(-1 * 0.4f, 0, 0);
+            this.transform.Rotate(-0.4f, 0, 0);
         if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.RightArrow))
             this.transform.Rotate(0.4f, 0, 0);
     }
